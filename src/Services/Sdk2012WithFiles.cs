@@ -70,6 +70,13 @@ namespace Melravik.Directa.Sdk.V1.Services  {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class SetRequestHeaderFieldValueResponseBody {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     internal class GetRequestHeaderFieldValueRequest {
         
@@ -87,6 +94,19 @@ namespace Melravik.Directa.Sdk.V1.Services  {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class GetRequestHeaderFieldValueRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int requestId;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string fieldCode;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     internal class GetRequestHeaderFieldValueResponse {
         
@@ -99,6 +119,16 @@ namespace Melravik.Directa.Sdk.V1.Services  {
         public GetRequestHeaderFieldValueResponse(Melravik.Directa.Sdk.V1.Services.GetRequestHeaderFieldValueResponseBody Body) {
             this.Body = Body;
         }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class GetRequestHeaderFieldValueResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string GetRequestHeaderFieldValueResult;
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -145,6 +175,33 @@ namespace Melravik.Directa.Sdk.V1.Services  {
             this.fieldCode = fieldCode;
             this.fieldValue = fieldValue;
         }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class SetRequestSupplierFieldValueResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="SetRequestSupplierFieldValueResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.SetRequestSupplierFieldValueResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class SetRequestSupplierFieldValueResponseBody {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class GetRequestSupplierFieldValueRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="GetRequestSupplierFieldValue", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.GetRequestSupplierFieldValueRequestBody Body;
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -250,6 +307,1064 @@ namespace Melravik.Directa.Sdk.V1.Services  {
             this.fieldCode = fieldCode;
             this.fieldValue = fieldValue;
         }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class SetRequestItemFieldValueResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="SetRequestItemFieldValueResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.SetRequestItemFieldValueResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class SetRequestItemFieldValueResponseBody {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class GetRequestItemFieldValueRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="GetRequestItemFieldValue", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.GetRequestItemFieldValueRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class GetRequestItemFieldValueRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int requestId;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=1)]
+        public int lineNumber;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=2)]
+        public string fieldCode;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class GetRequestItemFieldValueResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="GetRequestItemFieldValueResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.GetRequestItemFieldValueResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class GetRequestItemFieldValueResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string GetRequestItemFieldValueResult;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class GetRequestXmlAsStringRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="GetRequestXmlAsString", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.GetRequestXmlAsStringRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class GetRequestXmlAsStringRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int requestId;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=1)]
+        public int schemaVersion;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class GetRequestXmlAsStringResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="GetRequestXmlAsStringResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.GetRequestXmlAsStringResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class GetRequestXmlAsStringResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string GetRequestXmlAsStringResult;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class UpdateRequestFieldValuesRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="UpdateRequestFieldValues", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.UpdateRequestFieldValuesRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class UpdateRequestFieldValuesRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int requestId;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string updateRequestXml;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=2)]
+        public bool throwIfFieldNotfound;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class UpdateRequestFieldValuesResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="UpdateRequestFieldValuesResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.UpdateRequestFieldValuesResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class UpdateRequestFieldValuesResponseBody {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class GetAttachmentNameRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="GetAttachmentName", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.GetAttachmentNameRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class GetAttachmentNameRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int attachmentId;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class GetAttachmentNameResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="GetAttachmentNameResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.GetAttachmentNameResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class GetAttachmentNameResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string GetAttachmentNameResult;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class GetAttachmentCommentsRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="GetAttachmentComments", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.GetAttachmentCommentsRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class GetAttachmentCommentsRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int attachmentId;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class GetAttachmentCommentsResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="GetAttachmentCommentsResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.GetAttachmentCommentsResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class GetAttachmentCommentsResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string GetAttachmentCommentsResult;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class GetAttachmentDataRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="GetAttachmentData", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.GetAttachmentDataRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class GetAttachmentDataRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int attachmentId;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class GetAttachmentDataResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="GetAttachmentDataResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.GetAttachmentDataResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class GetAttachmentDataResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public byte[] GetAttachmentDataResult;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class GetAttachmentDataChunkRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="GetAttachmentDataChunk", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.GetAttachmentDataChunkRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class GetAttachmentDataChunkRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int attachmentId;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=1)]
+        public int chunkStartPosition;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=2)]
+        public int maxChunkSize;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class GetAttachmentDataChunkResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="GetAttachmentDataChunkResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.GetAttachmentDataChunkResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class GetAttachmentDataChunkResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public byte[] GetAttachmentDataChunkResult;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class SetRequestStatusDescriptionRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="SetRequestStatusDescription", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.SetRequestStatusDescriptionRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class SetRequestStatusDescriptionRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int requestId;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string statusDescription;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class SetRequestStatusDescriptionResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="SetRequestStatusDescriptionResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.SetRequestStatusDescriptionResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class SetRequestStatusDescriptionResponseBody {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class AppendRequestStatusCommentRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="AppendRequestStatusComment", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.AppendRequestStatusCommentRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class AppendRequestStatusCommentRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int requestId;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string userName;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=2)]
+        public string comment;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class AppendRequestStatusCommentResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="AppendRequestStatusCommentResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.AppendRequestStatusCommentResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class AppendRequestStatusCommentResponseBody {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class AddAuditForRequestRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="AddAuditForRequest", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.AddAuditForRequestRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class AddAuditForRequestRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int requestId;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string auditText;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class AddAuditForRequestResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="AddAuditForRequestResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.AddAuditForRequestResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class AddAuditForRequestResponseBody {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class OpenSLARequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="OpenSLA", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.OpenSLARequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class OpenSLARequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int requestId;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string name;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class OpenSLAResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="OpenSLAResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.OpenSLAResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class OpenSLAResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public SLAOpenResult OpenSLAResult;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class CloseSLARequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="CloseSLA", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.CloseSLARequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class CloseSLARequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int requestId;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string name;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class CloseSLAResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="CloseSLAResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.CloseSLAResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class CloseSLAResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public SLACloseResult CloseSLAResult;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class AddPartRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="AddPart", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.AddPartRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class AddPartRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int requestId;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string supplierCode;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=2)]
+        public string partNumber;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=3)]
+        public int quantity;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class AddPartResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="AddPartResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.AddPartResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class AddPartResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int AddPartResult;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class AddOffCataloguePartRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="AddOffCataloguePart", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.AddOffCataloguePartRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class AddOffCataloguePartRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int requestId;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string supplierCode;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=2)]
+        public string partNumber;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=3)]
+        public string partDescription;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=4)]
+        public int quantity;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=5)]
+        public decimal price;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class AddOffCataloguePartResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="AddOffCataloguePartResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.AddOffCataloguePartResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class AddOffCataloguePartResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int AddOffCataloguePartResult;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class ApproveRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="Approve", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.ApproveRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class ApproveRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int requestId;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=1)]
+        public int approvalMemberId;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=2)]
+        public string comment;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class ApproveResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="ApproveResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.ApproveResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class ApproveResponseBody {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class DeclineRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="Decline", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.DeclineRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class DeclineRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int requestId;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=1)]
+        public int approvalMemberId;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=2)]
+        public string comment;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class DeclineResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="DeclineResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.DeclineResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class DeclineResponseBody {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class DoesIntegrationSettingExistRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="DoesIntegrationSettingExist", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.DoesIntegrationSettingExistRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class DoesIntegrationSettingExistRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string sectionName;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string settingName;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class DoesIntegrationSettingExistResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="DoesIntegrationSettingExistResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.DoesIntegrationSettingExistResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class DoesIntegrationSettingExistResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public bool DoesIntegrationSettingExistResult;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class CreateIntegrationSettingAsTextRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="CreateIntegrationSettingAsText", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.CreateIntegrationSettingAsTextRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class CreateIntegrationSettingAsTextRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string sectionName;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string settingName;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class CreateIntegrationSettingAsTextResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="CreateIntegrationSettingAsTextResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.CreateIntegrationSettingAsTextResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class CreateIntegrationSettingAsTextResponseBody {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class CreateIntegrationSettingAsPasswordRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="CreateIntegrationSettingAsPassword", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.CreateIntegrationSettingAsPasswordRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class CreateIntegrationSettingAsPasswordRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string sectionName;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string settingName;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class CreateIntegrationSettingAsPasswordResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="CreateIntegrationSettingAsPasswordResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.CreateIntegrationSettingAsPasswordResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class CreateIntegrationSettingAsPasswordResponseBody {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class GetIntegrationSettingValueRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="GetIntegrationSettingValue", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.GetIntegrationSettingValueRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class GetIntegrationSettingValueRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string sectionName;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string settingName;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class GetIntegrationSettingValueResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="GetIntegrationSettingValueResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.GetIntegrationSettingValueResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class GetIntegrationSettingValueResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string GetIntegrationSettingValueResult;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class SetIntegrationSettingValueRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="SetIntegrationSettingValue", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.SetIntegrationSettingValueRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class SetIntegrationSettingValueRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string sectionName;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string settingName;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=2)]
+        public string value;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class SetIntegrationSettingValueResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="SetIntegrationSettingValueResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.SetIntegrationSettingValueResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class SetIntegrationSettingValueResponseBody {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class GetIntegrationSettingValueForClientRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="GetIntegrationSettingValueForClient", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.GetIntegrationSettingValueForClientRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class GetIntegrationSettingValueForClientRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int clientId;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string sectionName;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=2)]
+        public string settingName;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class GetIntegrationSettingValueForClientResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="GetIntegrationSettingValueForClientResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.GetIntegrationSettingValueForClientResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class GetIntegrationSettingValueForClientResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string GetIntegrationSettingValueForClientResult;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class SetIntegrationSettingValueForClientRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="SetIntegrationSettingValueForClient", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.SetIntegrationSettingValueForClientRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class SetIntegrationSettingValueForClientRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int clientId;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string sectionName;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=2)]
+        public string settingName;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=3)]
+        public string value;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class SetIntegrationSettingValueForClientResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="SetIntegrationSettingValueForClientResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.SetIntegrationSettingValueForClientResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class SetIntegrationSettingValueForClientResponseBody {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class SetIntegrationSettingValueForClientToDefaultRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="SetIntegrationSettingValueForClientToDefault", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.SetIntegrationSettingValueForClientToDefaultRequestBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class SetIntegrationSettingValueForClientToDefaultRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int clientId;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string sectionName;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=2)]
+        public string settingName;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    internal class SetIntegrationSettingValueForClientToDefaultResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="SetIntegrationSettingValueForClientToDefaultResponse", Namespace="http://directa.melravik.com/DirectaApi/", Order=0)]
+        public Melravik.Directa.Sdk.V1.Services.SetIntegrationSettingValueForClientToDefaultResponseBody Body;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://directa.melravik.com/DirectaApi/")]
+    internal class SetIntegrationSettingValueForClientToDefaultResponseBody {
     }
 }
 namespace Melravik.Directa.Sdk.V1.Services  {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Linq;
+using Melravik.Directa.Sdk.V1.Request;
 
 namespace Melravik.Directa.Sdk.V1.Xml
 {
@@ -159,7 +160,7 @@ namespace Melravik.Directa.Sdk.V1.Xml
                     messageHeader.DocumentType = otherElement.BXmlElementValue("DocumentType", string.Empty);
                     messageHeader.SequenceNumber = otherElement.BXmlElementValue("SequenceNo", string.Empty);
                     // An absent CreatedDateTime yields null rather than a default date.
-                    messageHeader.CreatedDateTime = otherElement.BXmlElementValue<DateTime?>("CreatedDateTime", null);
+                    messageHeader.CreatedDateTime = otherElement.BXmlElementValue("CreatedDateTime", default(DateTime?));
                     messageHeader.Version = otherElement.BXmlElementValue("Version", string.Empty);
                 }
                 this.MessageHeader = messageHeader;
@@ -176,7 +177,7 @@ namespace Melravik.Directa.Sdk.V1.Xml
                     var messageHeader = new BXmlMessageInfo();
                     messageHeader.DocumentType = otherElement.BXmlElementValue("DocumentType", string.Empty);
                     messageHeader.SequenceNumber = otherElement.BXmlElementValue("SequenceNo", string.Empty);
-                    messageHeader.CreatedDateTime = otherElement.BXmlElementValue<DateTime?>("CreatedDateTime", null);
+                    messageHeader.CreatedDateTime = otherElement.BXmlElementValue("CreatedDateTime", default(DateTime?));
                     messageHeader.Version = otherElement.BXmlElementValue("Version", string.Empty);
                     this.MessageInfo = messageHeader;
                 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
+using Melravik.Directa.Sdk.V1.Request;
 using Melravik.Directa.Sdk.V1.Xml;
 
 namespace Melravik.Directa.Sdk.V1.WebServices.Assets

@@ -149,7 +149,7 @@ namespace Melravik.Directa.Sdk.V1.WebServices.FlexiField
 
                 FieldCode = requestElement.BXmlElementValue("FieldCode", string.Empty),
 
-                RequestId = requestElement.BXmlElementValue<int?>("RequestId", null),
+                RequestId = requestElement.BXmlElementValue("RequestId", default(int?)),
 
                 FieldContainerLevel = requestElement.BXmlElementValue<FlexiFieldContainerLevel?>("FieldContainerLevel", null, e => (FlexiFieldContainerLevel?)Enum.Parse(typeof(FlexiFieldContainerLevel), (string)e)),
 
@@ -159,7 +159,7 @@ namespace Melravik.Directa.Sdk.V1.WebServices.FlexiField
 
                 LineNumber = requestElement.BXmlElementValue("LineNumber", string.Empty),
 
-                BundleId = requestElement.BXmlElementValue<int?>("BundleId", null),
+                BundleId = requestElement.BXmlElementValue("BundleId", default(int?)),
 
                 SearchString = requestElement.BXmlElementValue("SearchString", string.Empty),
 
