@@ -102,9 +102,11 @@ namespace Melravik.Directa.Sdk.V1.WebServices.Assets
 
             if (filtersElm != null)
             {
+                assets.Filters = new AssetFilters();
                 // Missing Caption or Value elements become empty strings, not null.
                 filtersElm.IfElement("StringFilter", stringFilterElm =>
                                                          {
+                                                             assets.Filters.StringFilter = new AssetStringFilter();
                                                              assets.Filters.StringFilter.Caption = stringFilterElm.ElementValue("Caption", string.Empty);
                                                              assets.Filters.StringFilter.Value = stringFilterElm.ElementValue("Value", string.Empty);
                                                          });
