@@ -18,7 +18,7 @@ namespace Melravik.Directa.Sdk.V1.Tests
         /// test reads what arrived; the call itself fails, since the listener can't answer securely.
         /// </summary>
         [Fact]
-        public void SendsARequestSignedWithMyCertificateAndEncryptedForTheService()
+        public async Task SendsARequestSignedWithMyCertificateAndEncryptedForTheService()
         {
             string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "certificates");
             var service = new X509Certificate2(Path.Combine(folder, "service.cer"));
@@ -49,17 +49,18 @@ namespace Melravik.Directa.Sdk.V1.Tests
             });
             using (var api = DirectaApi.CreateUsingCertificateSecurity(url + "DirectaApi.asmx", Ski(client), Ski(service)))
                 Assert.ThrowsAny<Exception>(() => api.GetRequestHeaderFieldValue(4711, "SECRET-FIELD"));
+            string message = await received;
             listener.Stop();
 
             XNamespace wsse = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd";
             XNamespace xenc = "http://www.w3.org/2001/04/xmlenc#";
             XNamespace dsig = "http://www.w3.org/2000/09/xmldsig#";
-            var envelope = XDocument.Parse(received.Result).Root;
+            var envelope = XDocument.Parse(message).Root;
             var security = envelope.Descendants(wsse + "Security").Single();
             Assert.Equal(Convert.ToBase64String(client.RawData), (string)security.Element(wsse + "BinarySecurityToken"));
             Assert.Equal(service.Issuer, (string)security.Element(xenc + "EncryptedKey").Descendants(dsig + "X509IssuerName").Single());
             Assert.Equal(xenc + "EncryptedData", envelope.Elements().Last().Elements().Single().Name);
-            Assert.DoesNotContain("SECRET-FIELD", received.Result);
+            Assert.DoesNotContain("SECRET-FIELD", message);
         }
 
         static string Ski(X509Certificate2 certificate)
