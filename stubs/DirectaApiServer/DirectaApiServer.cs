@@ -183,66 +183,67 @@ namespace Stubs
         object Invoke(string operation, Func<string, string> arg)
         {
             Func<string, int> intArg = name => int.Parse(arg(name), CultureInfo.InvariantCulture);
+            int requestId = arg("requestId") == null ? 0 : intArg("requestId");
             switch (operation)
             {
                 case "GetRequestXmlAsString":
-                    return Request(intArg("requestId")).Document.ToString();
+                    return Request(requestId).Document.ToString();
                 case "GetRequestHeaderFieldValue":
-                    return (string)Field(intArg("requestId"), Header(intArg("requestId")), arg("fieldCode")).Element(B + "Value");
+                    return (string)Field(requestId, Header(requestId), arg("fieldCode")).Element(B + "Value");
                 case "SetRequestHeaderFieldValue":
-                    SetField(intArg("requestId"), "header", Field(intArg("requestId"), Header(intArg("requestId")), arg("fieldCode")), arg("fieldCode"), arg("fieldValue"));
+                    SetField(requestId, "header", Field(requestId, Header(requestId), arg("fieldCode")), arg("fieldCode"), arg("fieldValue"));
                     return NoResult;
                 case "GetRequestSupplierFieldValue":
-                    return (string)Field(intArg("requestId"), Supplier(intArg("requestId"), arg("supplierCode")), arg("fieldCode")).Element(B + "Value");
+                    return (string)Field(requestId, Supplier(requestId, arg("supplierCode")), arg("fieldCode")).Element(B + "Value");
                 case "SetRequestSupplierFieldValue":
-                    SetField(intArg("requestId"), "supplier " + arg("supplierCode"), Field(intArg("requestId"), Supplier(intArg("requestId"), arg("supplierCode")), arg("fieldCode")), arg("fieldCode"), arg("fieldValue"));
+                    SetField(requestId, "supplier " + arg("supplierCode"), Field(requestId, Supplier(requestId, arg("supplierCode")), arg("fieldCode")), arg("fieldCode"), arg("fieldValue"));
                     return NoResult;
                 case "GetRequestItemFieldValue":
-                    return (string)Field(intArg("requestId"), Item(intArg("requestId"), intArg("lineNumber")), arg("fieldCode")).Element(B + "Value");
+                    return (string)Field(requestId, Item(requestId, intArg("lineNumber")), arg("fieldCode")).Element(B + "Value");
                 case "SetRequestItemFieldValue":
-                    SetField(intArg("requestId"), "item " + arg("lineNumber"), Field(intArg("requestId"), Item(intArg("requestId"), intArg("lineNumber")), arg("fieldCode")), arg("fieldCode"), arg("fieldValue"));
+                    SetField(requestId, "item " + arg("lineNumber"), Field(requestId, Item(requestId, intArg("lineNumber")), arg("fieldCode")), arg("fieldCode"), arg("fieldValue"));
                     return NoResult;
                 case "UpdateRequestFieldValues":
-                    UpdateFields(intArg("requestId"), RequestFieldValues.FromXml(arg("updateRequestXml")), XmlConvert.ToBoolean(arg("throwIfFieldNotfound")));
+                    UpdateFields(requestId, RequestFieldValues.FromXml(arg("updateRequestXml")), XmlConvert.ToBoolean(arg("throwIfFieldNotfound")));
                     return NoResult;
                 case "GetRequestStatus":
-                    return Request(intArg("requestId")).Status;
+                    return Request(requestId).Status;
                 case "IsRequestForAClient":
-                    return ClientId(intArg("requestId")) != null;
+                    return ClientId(requestId) != null;
                 case "GetRequestClientId":
-                    return ClientId(intArg("requestId"));
+                    return ClientId(requestId);
                 case "SetRequestStatusDescription":
-                    Request(intArg("requestId")).StatusDescription = arg("statusDescription");
-                    return Changed(intArg("requestId"), "status description = " + arg("statusDescription"));
+                    Request(requestId).StatusDescription = arg("statusDescription");
+                    return Changed(requestId, "status description = " + arg("statusDescription"));
                 case "SetRequestStatusExpectedCompletionDate":
-                    Request(intArg("requestId")).ExpectedCompletionDate = XmlConvert.ToDateTime(arg("expectedCompletionDate"), XmlDateTimeSerializationMode.RoundtripKind);
-                    return Changed(intArg("requestId"), "expected completion date = " + arg("expectedCompletionDate"));
+                    Request(requestId).ExpectedCompletionDate = XmlConvert.ToDateTime(arg("expectedCompletionDate"), XmlDateTimeSerializationMode.RoundtripKind);
+                    return Changed(requestId, "expected completion date = " + arg("expectedCompletionDate"));
                 case "ClearRequestStatusExpectedCompletionDate":
-                    Request(intArg("requestId")).ExpectedCompletionDate = null;
-                    return Changed(intArg("requestId"), "expected completion date cleared");
+                    Request(requestId).ExpectedCompletionDate = null;
+                    return Changed(requestId, "expected completion date cleared");
                 case "AppendRequestStatusComment":
-                    Request(intArg("requestId")).Comments.Add(arg("userName") + ": " + arg("comment"));
-                    return Changed(intArg("requestId"), "comment by " + arg("userName") + ": " + arg("comment"));
+                    Request(requestId).Comments.Add(arg("userName") + ": " + arg("comment"));
+                    return Changed(requestId, "comment by " + arg("userName") + ": " + arg("comment"));
                 case "AddAuditForRequest":
-                    Request(intArg("requestId")).Audit.Add(arg("auditText"));
-                    return Changed(intArg("requestId"), "audit: " + arg("auditText"));
+                    Request(requestId).Audit.Add(arg("auditText"));
+                    return Changed(requestId, "audit: " + arg("auditText"));
                 case "CompleteRequestFulfilmentActivity":
-                    Request(intArg("requestId")).CompletedActivities.Add(intArg("activityInstanceId"));
-                    return Changed(intArg("requestId"), "fulfilment activity " + arg("activityInstanceId") + " completed");
+                    Request(requestId).CompletedActivities.Add(intArg("activityInstanceId"));
+                    return Changed(requestId, "fulfilment activity " + arg("activityInstanceId") + " completed");
                 case "CompleteRequest":
-                    Request(intArg("requestId")).Status = "Completed";
-                    return Changed(intArg("requestId"), "status = Completed");
+                    Request(requestId).Status = "Completed";
+                    return Changed(requestId, "status = Completed");
                 case "Approve":
                 case "Decline":
-                    return Decide(intArg("requestId"), operation == "Approve", arg("approvalMemberId"), arg("comment"));
+                    return Decide(requestId, operation == "Approve", arg("approvalMemberId"), arg("comment"));
                 case "OpenSLA":
-                    return OpenSla(Request(intArg("requestId")), intArg("requestId"), arg("name"));
+                    return OpenSla(requestId, arg("name"));
                 case "CloseSLA":
-                    return CloseSla(Request(intArg("requestId")), intArg("requestId"), arg("name"));
+                    return CloseSla(requestId, arg("name"));
                 case "AddPart":
-                    return AddItem(intArg("requestId"), arg("supplierCode"), arg("partNumber"), intArg("quantity"), null, null);
+                    return AddItem(requestId, arg("supplierCode"), arg("partNumber"), intArg("quantity"), null, null);
                 case "AddOffCataloguePart":
-                    return AddItem(intArg("requestId"), arg("supplierCode"), arg("partNumber"), intArg("quantity"), arg("partDescription"), arg("price"));
+                    return AddItem(requestId, arg("supplierCode"), arg("partNumber"), intArg("quantity"), arg("partDescription"), arg("price"));
                 case "GetAttachmentName":
                     return Attachment(intArg("attachmentId")).Name;
                 case "GetAttachmentComments":
@@ -306,8 +307,9 @@ namespace Stubs
             return Changed(requestId, record.Audit.Last() + ", status = " + record.Status);
         }
 
-        string OpenSla(RequestRecord record, int requestId, string name)
+        string OpenSla(int requestId, string name)
         {
+            var record = Request(requestId);
             bool open;
             if (record.OpenSlas.TryGetValue(name, out open))
                 return open ? "IsAlreadyOpen" : "IsAlreadyClosed";
@@ -316,8 +318,9 @@ namespace Stubs
             return "OpenedSuccessfully";
         }
 
-        string CloseSla(RequestRecord record, int requestId, string name)
+        string CloseSla(int requestId, string name)
         {
+            var record = Request(requestId);
             bool open;
             if (!record.OpenSlas.TryGetValue(name, out open))
                 return "HasNotBeenOpened";
