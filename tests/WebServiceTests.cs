@@ -204,7 +204,10 @@ namespace Melravik.Directa.Sdk.V1.Tests
             }
         }
 
-        const string FlexiRequest = @"<bXML xmlns='http://www.melravik.com/Schemas'><Parameters>
+        const string FlexiRequest = @"<bXML xmlns='http://www.melravik.com/Schemas'><Header>
+<To><Credentials Domain='Test'><Identity>Test</Identity></Credentials></To><From><Credentials Domain='Domain1'><Identity>Directa</Identity></Credentials></From>
+<Sender><Credentials Domain='Domain1'><Identity>Directa</Identity></Credentials></Sender>
+<MessageInfo><Version>7.1</Version><CreatedDateTime>2026-12-13T10:00:00Z</CreatedDateTime><DocumentType>ExternalListboxOutbound</DocumentType></MessageInfo></Header><Parameters>
 <CultureCode>nb-NO</CultureCode><CurrentUser><ID>jdoe</ID><Name>Jane Doe</Name></CurrentUser>
 <FieldCode>COSTCODE</FieldCode><RequestId>1001</RequestId><FieldContainerLevel>Item</FieldContainerLevel>
 <UserFilters><Filter id='site'>OSL</Filter></UserFilters><Paging><PageRequired>2</PageRequired><RecordsPerPage>10</RecordsPerPage></Paging>
