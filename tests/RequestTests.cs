@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using Melravik.Directa.Sdk.V1.Request;
 using Xunit;
 
@@ -87,6 +89,15 @@ namespace Melravik.Directa.Sdk.V1.Tests
             Assert.Equal(new[] { 2, 1, 3 }, request.AllRequestItems.Select(i => i.LineNumber));
             Assert.Equal(Xml, request.ToString());
             Assert.Null(DirectaRequest.CreateFromXml(" \n "));
+
+            using (var stream = new MemoryStream())
+            {
+                new BinaryFormatter().Serialize(stream, request);
+                stream.Position = 0;
+                var copy = (DirectaRequest)new BinaryFormatter().Deserialize(stream);
+                Assert.Equal(new[] { 2, 1, 3 }, copy.AllRequestItems.Select(i => i.LineNumber));
+                Assert.Equal("Cy", copy.UserFields.AsUserUserFieldsOnly().Single().User.Name);
+            }
         }
 
         [Fact]

@@ -186,6 +186,7 @@ namespace Melravik.Directa.Sdk.V1.Request
     /// In a Punchout-enabled solution the concept of bundles is used to represent the single procurement item 
     /// - the outcome of the supplier selection - that is subsequently used to create requests from for further processing.</para>
     /// </remarks>
+	[Serializable]
 	public class Bundle
 	{
         #region constructor
@@ -723,6 +724,7 @@ namespace Melravik.Directa.Sdk.V1.Request
     /// of the <see cref="DirectaRequest"/> class or by the <see cref="Bundle.RequestItems">RequestItems</see>
     /// collection of the <see cref="Bundle"/> class.
     /// </summary>
+	[Serializable]
 	public class RequestItem
 	{
         #region constructor
@@ -1068,6 +1070,7 @@ namespace Melravik.Directa.Sdk.V1.Request
     /// <summary>
     /// Represents a user field, or 'custom field', as defined within the Directa EP.3 Admin web module.
     /// </summary>
+    [Serializable]
     public abstract class UserField
     {
         /// <summary>
@@ -1092,6 +1095,7 @@ namespace Melravik.Directa.Sdk.V1.Request
     /// <summary>
     /// Represents a single-value user field, or 'custom field', as defined within the Directa EP.3 Admin web module.
     /// </summary>
+    [Serializable]
     public class SingleValueUserField : UserField
     {
         /// <summary>
@@ -1110,6 +1114,7 @@ namespace Melravik.Directa.Sdk.V1.Request
     /// <summary>
     /// Represents an asset user field, or 'custom field', as defined within the Directa EP.3 Admin web module.
     /// </summary>
+    [Serializable]
     public class AssetUserField : UserField
     {
         /// <summary>
@@ -1131,6 +1136,7 @@ namespace Melravik.Directa.Sdk.V1.Request
     /// <summary>
     /// Represents a user field, or 'custom field', as defined within the Directa EP.3 Admin web module, that stores an address as its value..
     /// </summary>
+    [Serializable]
     public class AddressUserField : UserField
     {
         /// <summary>
@@ -1143,6 +1149,7 @@ namespace Melravik.Directa.Sdk.V1.Request
     /// <summary>
     /// Represents a user field, or 'custom field', as defined within the Directa EP.3 Admin web module, that stores a Directa user as its value.
     /// </summary>
+    [Serializable]
     public class UserUserField : UserField
     {
         /// <summary>

@@ -27,15 +27,17 @@ namespace Melravik.Directa.Sdk.V1.Xml
         public static XmlSchema GetSchema(string fileName)
         {
             // Throws ArgumentException when no such resource exists.
-            var stream = ResourceAssembly.GetManifestResourceStream(GetResourceName(fileName));
-            if (stream == null)
+            using (var stream = ResourceAssembly.GetManifestResourceStream(GetResourceName(fileName)))
             {
-                throw new ArgumentException(
-                    string.Format("Embedded schema document resource '{0}', does not exist", fileName));
+                if (stream == null)
+                {
+                    throw new ArgumentException(
+                        string.Format("Embedded schema document resource '{0}', does not exist", fileName));
+                }
+                var schema = XmlSchema.Read(stream, null);
+                schema.Namespaces.Add("b", "http://www.melravik.com/Schemas");
+                return schema;
             }
-            var schema = XmlSchema.Read(stream, null);
-            schema.Namespaces.Add("b", "http://www.melravik.com/Schemas");
-            return schema;
         }
 
         public override object GetEntity(Uri absoluteUri, string role, Type ofObjectToReturn)

@@ -131,7 +131,7 @@ namespace Melravik.Directa.Sdk.V1.WebServices.Assets
 
                 // ListFilter1 takes the first ListFilter element in the document.
                 if (listFilters.Count > 0) { assets.Filters.ListFilter1 = listFilters[0]; }
-                if (listFilters.Count == 2) { assets.Filters.ListFilter2 = listFilters[1]; }
+                if (listFilters.Count > 1) { assets.Filters.ListFilter2 = listFilters[1]; }
             }
 
             var assetsElm = bXmlElm.Element("Assets");

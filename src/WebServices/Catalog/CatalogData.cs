@@ -88,7 +88,7 @@ namespace Melravik.Directa.Sdk.V1.WebServices.Catalog
             var theMelravikXmlDocument = new XBXmlDocument(
                 new XBXmlElement("Catalog",
                     XBXmlDocument.XmlnsMelravikAttribute(),
-                    from product in Products
+                    from product in Products ?? new List<ProductData>()
                     select new XBXmlElement("Product",
                             new XBXmlElement("ProductNumber", product.PartNumber),
                             new XBXmlElement("Description1", product.Description1),

@@ -1,8 +1,11 @@
+using System;
+
 namespace Melravik.Directa.Sdk.V1.WebServices.Catalog {
     /// <summary>
     /// Plain data holder for one catalogue entry; every member except PartNumber and Description1
     /// is optional in the XML output, where null or blank means the element is omitted.
     /// </summary>
+    [Serializable]
     public class ProductData {
 
         public string PartNumber { get; set; }

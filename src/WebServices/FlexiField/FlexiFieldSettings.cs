@@ -136,7 +136,7 @@ namespace Melravik.Directa.Sdk.V1.WebServices.FlexiField
             // RequestId, BundleId, FieldContainerLevel and Paging stay null when absent.
             return new FlexiFieldSettings
             {
-                DirectaApiUri = (string)requestElement.BXmlElement("DirectaApiUri"),
+                DirectaApiUri = requestElement.BXmlElementValue("DirectaApiUri", string.Empty),
 
                 ClientId = requestElement.BXmlElementValue("ClientId", string.Empty),
 
